@@ -7,6 +7,7 @@ public class Circle : MonoBehaviour {
 	public AudioClip Bumm;
 
 	void Start () {
+		StartCoroutine(Scale());
 	}
 	
 	// Update is called once per frame

@@ -16,6 +16,9 @@ public class btnPlay : MonoBehaviour {
 	static int countPlay = 0;
 
 	void Start () {
+		gaControl = new GAControl();
+		lbControl = new LBControl();
+		lbControl.LBActivityResultListener += HandleLBActivityResult;
 		// countPlay keeps the SDK setup and listener subscription to the first Start only; later
 		// loads skip it.
 		if (countPlay == 0) {
@@ -34,8 +37,7 @@ public class btnPlay : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// On Escape both sdkControl and lbControl are used; lbControl is never assigned in this
-		// class.
+		// On Escape both sdkControl and lbControl are used.
 		if (Input.GetKeyDown(KeyCode.Escape)) {
 			sdkControl.exitApp();
 			lbControl.disConnect();
