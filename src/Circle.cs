@@ -3,7 +3,7 @@ using System.Collections;
 
 public class Circle : MonoBehaviour {
 	public GameObject circle;
-	private bool bre = false;
+	private bool fading = false;
 	public AudioClip Bumm;
 
 	void Start () {
@@ -12,10 +12,10 @@ public class Circle : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// bre makes the fade start once, the first time the scale passes 13 of the 15 it grows to.
-		if (transform.localScale.x > 13 && !bre) {
+		// fading makes the fade start once, the first time the scale passes 13 of the 15 it grows to.
+		if (transform.localScale.x > 13 && !fading) {
 			iTween.ColorTo(gameObject, new Color(1,1,1,0), 1.5f);
-			bre = true;
+			fading = true;
 		}
 	}
 
